@@ -1,0 +1,1 @@
+<%@ Application Inherits="StudentDemo.MvcApplication" Language="C#" %>
