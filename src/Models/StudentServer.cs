@@ -15,7 +15,7 @@ namespace StudentDemo.Models
         public StudentServer()
         {
         }
-        public void CreateStudenInfo()
+        public void CreateStudentInfo()
         {
             var insert = new insertJob("8888888", "测试学生", "男", DB);
             JobManager.AddJob(insert, t => t.ToRunOnceIn(10).Seconds());
